@@ -200,6 +200,7 @@ namespace MediaCollector
             }
         }
 
+        [Serializable()]
         public class cVideo
         {
             private string _Bitrate;
@@ -415,6 +416,7 @@ namespace MediaCollector
             }
         }
 
+        [Serializable()]
         public class cAudio
         {
             private string _Bitrate;
